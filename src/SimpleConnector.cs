@@ -55,11 +55,11 @@ namespace FSProxy
 
         private void MapEvents()
         {
-            // Only these three events are mapped; the autopilot entries have no sim event and
-            // cannot be transmitted.
             simconnect.MapClientEventToSimEvent(EVENTS.KEY_SIM_RATE, "SIM_RATE");
             simconnect.MapClientEventToSimEvent(EVENTS.KEY_MINUS, "MINUS");
             simconnect.MapClientEventToSimEvent(EVENTS.KEY_PLUS, "PLUS");
+            simconnect.MapClientEventToSimEvent(EVENTS.KEY_AUTOPILOT_ON, "AUTOPILOT_ON");
+            simconnect.MapClientEventToSimEvent(EVENTS.KEY_AUTOPILOT_OFF, "AUTOPILOT_OFF");
         }
 
         public void CallEvent(EVENTS sel)
