@@ -22,9 +22,9 @@ public class SimpleConnectorTests
     [Fact]
     public void CallEventSendsMappedKeysToUserAircraftAtStandardPriority()
     {
-        var sent = Run(c => { c.Open(); c.CallEvent(EVENTS.KEY_SIM_RATE); c.CallEvent(EVENTS.KEY_PLUS); c.CallEvent(EVENTS.KEY_MINUS); c.CallEvent(EVENTS.KEY_AUTOPILOT_ON); });
+        var sent = Run(c => { c.Open(); c.CallEvent(EVENTS.KEY_SIM_RATE); c.CallEvent(EVENTS.KEY_PLUS); c.CallEvent(EVENTS.KEY_MINUS); c.CallEvent(EVENTS.KEY_AUTOPILOT_ON); c.CallEvent(EVENTS.KEY_AUTOPILOT_OFF); });
         var to = " sent to object 0 data 0 group 1900000000 flags GROUPID_IS_PRIORITY";
-        Assert.Equal(new[] { "SIM_RATE" + to, "PLUS" + to, "MINUS" + to, "AUTOPILOT_ON" + to }, sent[1..]);
+        Assert.Equal(new[] { "SIM_RATE" + to, "PLUS" + to, "MINUS" + to, "AUTOPILOT_ON" + to, "AUTOPILOT_OFF" + to }, sent[1..]);
     }
 
     [Fact]
